@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class TrackMove : MonoBehaviour
+{
+    public float speed = 0.5f;
+}
